@@ -52,6 +52,8 @@ namespace KinEmote.Forms
             this.checkBoxVideoFeedBack = new System.Windows.Forms.CheckBox();
             this.textBoxIp = new System.Windows.Forms.TextBox();
             this.pictureBoxGeneralBG = new System.Windows.Forms.PictureBox();
+            this.butSave = new System.Windows.Forms.Button();
+            this.butCancel = new System.Windows.Forms.Button();
             this.tabControlSettings.SuspendLayout();
             this.tabPageHandSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxBG)).BeginInit();
@@ -338,12 +340,32 @@ namespace KinEmote.Forms
             this.pictureBoxGeneralBG.TabIndex = 0;
             this.pictureBoxGeneralBG.TabStop = false;
             // 
+            // butSave
+            // 
+            this.butSave.Location = new System.Drawing.Point(490, 670);
+            this.butSave.Name = "butSave";
+            this.butSave.Size = new System.Drawing.Size(75, 23);
+            this.butSave.TabIndex = 5;
+            this.butSave.Text = "Save";
+            this.butSave.Click += new System.EventHandler(this.butSave_Click);
+            // 
+            // butCancel
+            // 
+            this.butCancel.Location = new System.Drawing.Point(575, 670);
+            this.butCancel.Name = "butCancel";
+            this.butCancel.Size = new System.Drawing.Size(75, 23);
+            this.butCancel.TabIndex = 6;
+            this.butCancel.Text = "Cancel";
+            this.butCancel.Click += new System.EventHandler(this.butCancel_Click);
+            // 
             // SettingsForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(659, 702);
+            this.Controls.Add(this.butSave);
+            this.Controls.Add(this.butCancel);
             this.Controls.Add(this.tabControlSettings);
             this.Name = "SettingsForm";
             this.Text = "General Settings";
@@ -387,5 +409,7 @@ namespace KinEmote.Forms
         private System.Windows.Forms.CheckBox checkBoxPosTopRight;
         private System.Windows.Forms.CheckBox checkBoxPosTopLeft;
         private System.Windows.Forms.TrackBar trackBarHeadAngle;
+        private System.Windows.Forms.Button butSave;
+        private System.Windows.Forms.Button butCancel;
     }
 }

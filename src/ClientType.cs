@@ -1,0 +1,10 @@
+namespace KinEmote
+{
+    public enum ClientType
+    {
+        XBMC,
+        Boxee,
+        Custom,
+        Mouse
+    }
+}

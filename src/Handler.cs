@@ -1,0 +1,45 @@
+namespace KinEmote
+{
+    using System;
+    using xn;
+
+    /// <summary>
+    /// Base of the gesture handlers: gives the feedback for a session's start and end, and keeps
+    /// the session's focus point.
+    /// </summary>
+    internal abstract class Handler : IDisposable
+    {
+        protected readonly OpenNIInstance openNiInstance;
+        protected Point3D focusPoint;
+
+        protected Handler(OpenNIInstance openNiInstance)
+        {
+            this.openNiInstance = openNiInstance;
+
+            openNiInstance.sessionManager.SessionStart += SessionStart;
+            openNiInstance.sessionManager.SessionEnd += SessionEnd;
+        }
+
+        private void SessionStart(ref Point3D position)
+        {
+            focusPoint = position;
+
+            SoundSender.PlaySessionStart();
+            LedSender.ChangeLedStatus(KinectLEDStatus.Green);
+            OverlayDrawer.Enabled = true;
+        }
+
+        private void SessionEnd()
+        {
+            SoundSender.PlaySessionEnd();
+            LedSender.ChangeLedStatus(KinectLEDStatus.BlinkingGreen);
+            OverlayDrawer.Enabled = false;
+        }
+
+        public virtual void Dispose()
+        {
+            openNiInstance.sessionManager.SessionStart -= SessionStart;
+            openNiInstance.sessionManager.SessionEnd -= SessionEnd;
+        }
+    }
+}

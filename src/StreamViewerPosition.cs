@@ -1,0 +1,10 @@
+namespace KinEmote
+{
+    public enum StreamViewerPosition
+    {
+        TopLeft,
+        TopRight,
+        BottomLeft,
+        BottomRight
+    }
+}
