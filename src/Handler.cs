@@ -9,12 +9,12 @@ namespace KinEmote
     /// </summary>
     internal abstract class Handler : IDisposable
     {
-        protected readonly OpenNIInstance openNiInstance;
+        private readonly OpenNIInstance _openNiInstance;
         protected Point3D focusPoint;
 
         protected Handler(OpenNIInstance openNiInstance)
         {
-            this.openNiInstance = openNiInstance;
+            _openNiInstance = openNiInstance;
 
             openNiInstance.sessionManager.SessionStart += SessionStart;
             openNiInstance.sessionManager.SessionEnd += SessionEnd;
@@ -38,8 +38,8 @@ namespace KinEmote
 
         public virtual void Dispose()
         {
-            openNiInstance.sessionManager.SessionStart -= SessionStart;
-            openNiInstance.sessionManager.SessionEnd -= SessionEnd;
+            _openNiInstance.sessionManager.SessionStart -= SessionStart;
+            _openNiInstance.sessionManager.SessionEnd -= SessionEnd;
         }
     }
 }

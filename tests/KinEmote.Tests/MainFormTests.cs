@@ -15,7 +15,7 @@ namespace KinEmote.Tests
     {
         private static readonly string[] Gestures =
         {
-            "wait 300", "session 0 0 1500", "swipe left", "hand 0 0 1700", "swipe right", "swipe down", "push",
+            "wait 500", "session 0 0 1500", "swipe left", "hand 0 0 1700", "swipe right", "swipe down", "push",
             "end"
         };
 
@@ -35,7 +35,6 @@ namespace KinEmote.Tests
             using (new Sensor())
             {
                 var form = Start(ClientType.Custom);
-                Sensor.WaitFor(() => true);
 
                 Assert.True(form.Visible);
                 Assert.Equal("KinEmote v0.4", form.Text);
@@ -49,7 +48,7 @@ namespace KinEmote.Tests
         [Fact]
         public void SessionStartAndEndGiveTheirFeedback()
         {
-            using (var sensor = new Sensor("wait 300", "session 0 0 1500", "end"))
+            using (var sensor = new Sensor("wait 500", "session 0 0 1500", "end"))
             using (var openNiInstance = new OpenNIInstance())
             using (new ButtonHandler(openNiInstance))
             {
@@ -109,7 +108,7 @@ namespace KinEmote.Tests
         [Fact]
         public void MouseFollowsTheHandAndPushClicks()
         {
-            using (var sensor = new Sensor("wait 300", "session 100 0 1500", "hand 225 -125 1500", "push", "end"))
+            using (var sensor = new Sensor("wait 500", "session 100 0 1500", "hand 225 -125 1500", "push", "end"))
             {
                 Start(ClientType.Mouse);
                 sensor.WaitForSessionEnd();
@@ -128,7 +127,7 @@ namespace KinEmote.Tests
         public void StreamViewerShowsTheDepthImageAtItsCornerDuringASession(StreamViewerPosition position)
         {
             Settings.Default.StreamViewerPosition = position;
-            using (var sensor = new Sensor("wait 300", "session 0 0 1000", "wait 1000", "end"))
+            using (var sensor = new Sensor("wait 500", "session 0 0 1000", "wait 1000", "end"))
             {
                 Start(ClientType.Custom, true);
                 Form viewer = null;
