@@ -16,6 +16,8 @@ namespace KinEmote
 
         private static Bitmap _directionBitmap;
         private static Bitmap _planeBitmap;
+        private static readonly object _directionLock = new object();
+        private static readonly object _planeLock = new object();
         public static bool Enabled;
 
         static OverlayDrawer()
@@ -41,11 +43,11 @@ namespace KinEmote
             {
                 // Both locks are taken in the order direction, then plane, so the composed image
                 // is never a mix of a new and an old frame.
-                lock (_directionBitmap)
+                lock (_directionLock)
                 {
                     var output = new Bitmap(_directionBitmap.Width, _directionBitmap.Height);
 
-                    lock (_planeBitmap)
+                    lock (_planeLock)
                     {
                         var graphics = Graphics.FromImage(output);
 
@@ -56,8 +58,11 @@ namespace KinEmote
                         }
                         else
                         {
-                            graphics.DrawImageUnscaled(Resources.Video_Frame, new Point(0, 0));
+                            using (var frame = Resources.Video_Frame)
+                                graphics.DrawImageUnscaled(frame, new Point(0, 0));
                         }
+
+                        graphics.Dispose();
                     }
 
                     return output;
@@ -67,7 +72,7 @@ namespace KinEmote
 
         public static void SetHandMode(HandMode handMode)
         {
-            lock (_planeBitmap)
+            lock (_planeLock)
             {
                 // Full hand mode shows the mid frame; any other mode shows the back frame.
                 _planeBitmap = handMode == HandMode.Full ? VideoFrames.Video_Frame_mid : VideoFrames.Video_Frame_back;
@@ -79,9 +84,8 @@ namespace KinEmote
 
         public static void setDirection(Direction direction)
         {
-            // The lock is on the old bitmap object, which is then replaced, so a concurrent caller
-            // may lock the new one instead.
-            lock (_directionBitmap)
+            // The lock is on its own object, as the bitmap is replaced inside it.
+            lock (_directionLock)
             {
                 switch (direction)
                 {

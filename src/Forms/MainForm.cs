@@ -154,7 +154,8 @@ namespace KinEmote.Forms
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            handler.Dispose();
+            if (handler != null)
+                handler.Dispose();
             _openNiInstance.Dispose();
 
             base.OnClosing(e);
@@ -259,12 +260,13 @@ namespace KinEmote.Forms
                     }
                 }
                 // Session events are subscribed only if everything above succeeded; any exception
-                // is swallowed, which leaves the form with no handler.
+                // is shown to the user, and may leave the form with no handler.
                 _openNiInstance.sessionManager.SessionStart += NiteHandlerHandDetected;
                 _openNiInstance.sessionManager.SessionEnd += NiteHandlerSessionEnded;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show("Connection failed: " + exception.Message);
             }
         }
     }

@@ -19,10 +19,10 @@ namespace KinEmote.Tests
             "end"
         };
 
-        private static MainForm Start(ClientType clientType, bool streamViewer = false)
+        private static MainForm Start(ClientType clientType, bool streamViewer = false, string ipAddress = "127.0.0.1")
         {
             Settings.Default.ClientType = clientType;
-            Settings.Default.IpAddress = "127.0.0.1";
+            Settings.Default.IpAddress = ipAddress;
             Settings.Default.StreamViewerAutoStart = streamViewer;
             var form = new MainForm();
             form.Show();
@@ -87,6 +87,34 @@ namespace KinEmote.Tests
                     "7:KinEmote v0.4,Connected,,,,,,", "3:KB,Left,", "3:KB,Space,", "3:KB," + Keys.Return + ",", "2:"
                 }, received);
                 Assert.True(packets.All(packet => Encoding.ASCII.GetString(packet, 0, 4) == "XBMC"));
+            }
+        }
+
+        [Fact]
+        public void MediaCentreAddressThatDoesNotResolveIsReportedAndTheWindowStillCloses()
+        {
+            using (new Sensor())
+            using (var timer = new Timer {Interval = 100})
+            {
+                var reported = false;
+                // Closes the message box that the main window's start leaves open.
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is MainForm)).ToList())
+                    {
+                        reported = true;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+
+                var form = Start(ClientType.XBMC, false, "media box");
+                // Read only at the start; the other tests expect the address of this machine.
+                Settings.Default.IpAddress = "127.0.0.1";
+                form.Close();
+
+                Assert.True(reported);
+                Assert.True(form.IsDisposed);
             }
         }
 
