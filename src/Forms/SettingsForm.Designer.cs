@@ -370,7 +370,7 @@ namespace KinEmote.Forms
             this.Name = "SettingsForm";
             this.Text = "General Settings";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsForm_FormClosing);
-            this.Load += new System.EventHandler(this.CustomKeySetup_Load);
+            this.Load += new System.EventHandler(this.SettingsForm_Load);
             this.tabControlSettings.ResumeLayout(false);
             this.tabPageHandSettings.ResumeLayout(false);
             this.tabPageHandSettings.PerformLayout();

@@ -25,7 +25,7 @@ namespace KinEmote.Forms
         /// value missing from Items is not selected. The lists are built before the loaders run,
         /// since changing Checked raises handlers that read them.
         /// </summary>
-        private void CustomKeySetup_Load(object sender, EventArgs e)
+        private void SettingsForm_Load(object sender, EventArgs e)
         {
             foreach (var comboBox in tabPageHandSettings.Controls.OfType<ComboBox>())
                 foreach (string key in Enum.GetNames(typeof (Keys)))
