@@ -165,7 +165,7 @@ namespace KinEmote.Forms
         /// The viewer is shown only when auto-start is enabled and it is not already visible; it is
         /// created lazily on the first session start.
         /// </summary>
-        private void NiteHandlerHandDetected(ref Point3D ptPoint)
+        private void NiteHandlerSessionStarted(ref Point3D ptPoint)
         {
             if(!Settings.Default.StreamViewerAutoStart)
             {
@@ -261,7 +261,7 @@ namespace KinEmote.Forms
                 }
                 // Session events are subscribed only if everything above succeeded; any exception
                 // is shown to the user, and may leave the form with no handler.
-                _openNiInstance.sessionManager.SessionStart += NiteHandlerHandDetected;
+                _openNiInstance.sessionManager.SessionStart += NiteHandlerSessionStarted;
                 _openNiInstance.sessionManager.SessionEnd += NiteHandlerSessionEnded;
             }
             catch (Exception exception)
